@@ -35,7 +35,7 @@ namespace Plugin
     
     private static void InitializeLogger()
     {
-      Log.Logger = (new LoggerConfiguration())
+      Log.Logger = new LoggerConfiguration()
         .Enrich.WithProperty("ProjectName", Consts.ProjectName)
         .Enrich.WithProperty("SourceName", Consts.SourceName)
         .Enrich.WithProperty("ReleaseVersion", Consts.ReleaseVersion)
